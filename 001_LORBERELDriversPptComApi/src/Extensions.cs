@@ -5,6 +5,7 @@ using log4net;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using LORBEREL.Common.Dom;
+using Color = System.Drawing.Color;
 
 namespace LORBEREL.Drivers.PptComApi
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Microsoft.Office.Core;
 using LORBEREL.Common;
 using LORBEREL.Common.Dom;
-using LORBEREL.Common.Log;
 using LORBEREL.Core.Visuals;
 
 namespace LORBEREL.Drivers.PptComApi

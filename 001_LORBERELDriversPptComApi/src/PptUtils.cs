@@ -4,7 +4,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using LORBEREL.Common;
 using log4net;
-using MelneRia;
+using LORBEREL.Drivers.PptComApi.MelneRia;
 
 namespace LORBEREL.Drivers.PptComApi
 {

@@ -44,7 +44,7 @@ namespace LORBEREL.Drivers.PptComApi
             textBox.TextFrame.MarginLeft = 0;
             textBox.TextFrame.MarginRight = 0;
             textBox.TextFrame.MarginTop = 0;
-            textBox.MarkAsBrabetroShape();
+            textBox.MarkAsOtlShape();
             return textBox;
         }
 
@@ -81,7 +81,7 @@ namespace LORBEREL.Drivers.PptComApi
             // Flips come after the rotations above so the rotation is kept.
             FlipShape(shape, shapeVisual.Transform);
             shape.Name = shapeVisual.Name;
-            shape.MarkAsBrabetroShape();
+            shape.MarkAsOtlShape();
             // Adjustments are applied after the shape exists, since they depend on its autoshape
             // type and on its width.
             SetAdjustments(shape, shapeVisual.ShapeType);
@@ -299,7 +299,7 @@ namespace LORBEREL.Drivers.PptComApi
             P.Shape newLine = slide.Shapes.AddLine((float)startPoint.X, (float)startPoint.Y,
                 (float)endPoint.X, (float)endPoint.Y);
 
-            newLine.MarkAsBrabetroShape();
+            newLine.MarkAsOtlShape();
             newLine.Line.BeginArrowheadStyle = O.MsoArrowheadStyle.msoArrowheadNone;
             newLine.Line.EndArrowheadStyle = O.MsoArrowheadStyle.msoArrowheadNone;
             newLine.Line.Visible = MsoTriState.msoTrue;
@@ -383,21 +383,21 @@ namespace LORBEREL.Drivers.PptComApi
         public static P.Shape CreateElbowConnector(P.Slide slide)
         {
             P.Shape elbowConnector = slide.Shapes.AddConnector(O.MsoConnectorType.msoConnectorElbow, 20f, 20f, 100f, 40f);
-            elbowConnector.MarkAsBrabetroShape();
+            elbowConnector.MarkAsOtlShape();
             return elbowConnector;
         }
 
         public static P.Shape CreateStraightConnector(P.Slide slide)
         {
             P.Shape straightConnector = slide.Shapes.AddConnector(O.MsoConnectorType.msoConnectorStraight, 100f, 50f, 150f, 150f);
-            straightConnector.MarkAsBrabetroShape();
+            straightConnector.MarkAsOtlShape();
             return straightConnector;
         }
 
         public static P.Shape CreateCurveConnector(P.Slide slide, float x1, float y1, float x2, float y2)
         {
             P.Shape curveConnector = slide.Shapes.AddConnector(O.MsoConnectorType.msoConnectorCurve, x1, y1, x2, y2);
-            curveConnector.MarkAsBrabetroShape();
+            curveConnector.MarkAsOtlShape();
             return curveConnector;
         }
 
@@ -918,7 +918,7 @@ namespace LORBEREL.Drivers.PptComApi
             shape.Shadow.Blur = (float)lorberelShadow.BlurRadius;
             shape.Shadow.Size = 100f;
             shape.Shadow.OffsetX = (float)lorberelShadow.OffestX;
-            shape.Shadow.OffsetY = (float)lorberelShadow.OffestX;
+            shape.Shadow.OffsetY = (float)lorberelShadow.OffestY;
             shape.Shadow.Obscured = MsoTriState.msoTrue;
             shape.Shadow.RotateWithShape = MsoTriState.msoTrue;
         }

@@ -1,0 +1,12 @@
+namespace LORBEREL.Core
+{
+    /// <summary>
+    /// A position on the slide.
+    /// </summary>
+    public class Point
+    {
+        public double X { get; set; }
+
+        public double Y { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using LORBEREL.Common;
+
+namespace LORBEREL.Core.Visuals
+{
+    /// <summary>
+    /// The shadow of a visual; hidden unless set otherwise.
+    /// </summary>
+    public class Shadow
+    {
+        public Shadow()
+        {
+            Visibility = Visibility.Hidden;
+        }
+
+        public Visibility Visibility { get; set; }
+
+        public double BlurRadius { get; set; }
+
+        public double OffestX { get; set; }
+
+        public double OffestY { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Model.Templates
+{
+    /// <summary>
+    /// The categories a template belongs to.
+    /// </summary>
+    public enum TemplateCategory
+    {
+        FreeOfCharge
+    }
+}

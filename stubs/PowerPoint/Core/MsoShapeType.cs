@@ -1,0 +1,13 @@
+// Stands in for PowerPoint's object model, which these machines lack: plain state, no COM.
+namespace Microsoft.Office.Core
+{
+    /// <summary>
+    /// Stand-in for PowerPoint's MsoShapeType, with the members the project uses.
+    /// </summary>
+    public enum MsoShapeType
+    {
+        msoAutoShape,
+        msoTextBox,
+        msoLine
+    }
+}
