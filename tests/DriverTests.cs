@@ -1,8 +1,10 @@
 using System;
 using System.Drawing;
+using System.Collections.Generic;
 using System.Linq;
 using LORBEREL.Common;
 using LORBEREL.Common.Dom;
+using LORBEREL.Core.Visuals;
 using LORBEREL.Drivers.PptComApi;
 using LORBEREL.Drivers.PptComApi.Renderers;
 using Microsoft.Office.Core;
@@ -38,6 +40,22 @@ namespace Tests
             Assert.Equal(new[] { 280f, 270f, 60f }, new[] { segment.Left, segment.Top, segment.Height });
             Assert.Equal(1.5f, segment.Line.Weight);
             Assert.Equal(MsoLineDashStyle.msoLineDash, segment.Line.DashStyle);
+        }
+
+        [Fact]
+        public void DriverDrawsTheElapsedTimeGradientAndTopScaleMarkingsOnlyWhenSet()
+        {
+            var timeline = Timeline();
+            timeline.ElapsedTimeGradient = Shape("Gradient", ShapeTypes.ItemElapsedTime);
+            timeline.Timeband.TopScaleMarkings = new List<TimebandScaleMarkingVisual> { new TimebandScaleMarkingVisual { Text = Text("Top", "2026") } };
+            var slide = new Slide();
+
+            new Driver(timeline, slide).Render();
+
+            Assert.Equal(Names.Length + 2, slide.Shapes.Count);
+            var names = slide.Shapes.Select(s => s.Name).ToList();
+            Assert.Equal(names.IndexOf("ElapsedTime") + 1, names.IndexOf("Gradient"));
+            Assert.Equal(names.IndexOf("TodayText") + 1, names.IndexOf("Top"));
         }
 
         [Theory]

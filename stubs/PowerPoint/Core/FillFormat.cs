@@ -23,8 +23,6 @@ namespace Microsoft.Office.Core
 
         public MsoTriState RotateWithObject { get; set; }
 
-        public MsoGradientStyle GradientStyle { get; private set; }
-
         public int GradientVariant { get; private set; }
 
         public GradientStops GradientStops { get; }
@@ -41,7 +39,6 @@ namespace Microsoft.Office.Core
             GradientStops.Clear();
             GradientStops.Insert(ForeColor.RGB, 0f, Transparency, 1);
             GradientStops.Insert(BackColor.RGB, 1f, Transparency, 2);
-            GradientStyle = style;
             GradientVariant = variant;
             Visible = MsoTriState.msoTrue;
         }
