@@ -150,6 +150,40 @@ namespace Tests
         }
 
         [Fact]
+        public void ATextBoxTakesItsVisualsFontPaddingLinkWrapAndBackground()
+        {
+            var slide = new Slide();
+            var styled = Text("Styled", "Open", 30, 40);
+            styled.Padding = new Padding { Left = 1, Top = 2, Right = 3, Bottom = 4 };
+            styled.IsBold = true;
+            styled.IsUnderlined = true;
+            styled.WrapText = true;
+            styled.HorizontalContentAlignment = HorizontalAlignment.Center;
+            styled.Hyperlink = new TextHyperlink { Address = "https://example.org", SubAddress = "part" };
+            styled.BackgroundFill = DataObjects.FillType.FillType_Color;
+            styled.Background = Rgb(1, 2, 3);
+            var plain = Text("Plain", "Closed");
+            plain.Visibility = Visibility.Hidden;
+
+            TextVisualRenderer.Render(slide, styled);
+            TextVisualRenderer.Render(slide, plain);
+
+            var box = slide.Shapes["Styled"];
+            Assert.Equal(new[] { 30f, 40f, 1f, 2f, 3f, 4f }, new[] { box.Left, box.Top, box.TextFrame2.MarginLeft, box.TextFrame2.MarginTop, box.TextFrame2.MarginRight, box.TextFrame2.MarginBottom });
+            var font = box.TextFrame2.TextRange.Font;
+            Assert.Equal(new object[] { "Arial", 10f, MsoTriState.msoTrue, MsoTriState.msoFalse, MsoTextUnderlineType.msoUnderlineSingleLine }, new object[] { font.Name, font.Size, font.Bold, font.Italic, font.UnderlineStyle });
+            Assert.Equal(new[] { 0x1E140A, 0x1E140A }, new[] { font.Fill.ForeColor.RGB, font.Fill.BackColor.RGB });
+            Assert.Equal(new[] { "https://example.org", "part" }, new[] { box.TextFrame.TextRange.ActionSettings[PpMouseActivation.ppMouseClick].Hyperlink.Address, box.TextFrame.TextRange.ActionSettings[PpMouseActivation.ppMouseClick].Hyperlink.SubAddress });
+            Assert.Equal(MsoTriState.msoTrue, box.TextFrame2.WordWrap);
+            Assert.Equal(MsoParagraphAlignment.msoAlignCenter, box.TextFrame2.TextRange.ParagraphFormat.Alignment);
+            Assert.Equal(MsoAutoSize.msoAutoSizeNone, box.TextFrame2.AutoSize);
+            Assert.Equal(0x030201, box.Fill.ForeColor.RGB);
+            Assert.Equal(MsoTriState.msoTrue, box.Visible);
+            Assert.Equal(MsoTriState.msoFalse, slide.Shapes["Plain"].Fill.Visible);
+            Assert.Equal(MsoTriState.msoFalse, slide.Shapes["Plain"].Visible);
+        }
+
+        [Fact]
         public void ThreeDEffectsAndShadowsFollowTheShapeKind()
         {
             var slide = new Slide();
