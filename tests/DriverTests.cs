@@ -215,6 +215,15 @@ namespace Tests
             Assert.Equal(MsoReflectionType.msoReflectionType5, slide.Shapes["WorkingPointer3D"].Reflection.Type);
             Assert.Equal(2, slide.Shapes["HangingPointer3D"].Fill.GradientStops.Count);
             Assert.Equal(0x646464, slide.Shapes["HangingPointer3D"].Fill.GradientStops[1].RGB);
+
+            var gradient = Shape("Gradient3D", ShapeTypes.HangingPointer);
+            var brush = new GradientColorBrush();
+            brush.GradientStops.Add(new GradientStop { Color = Rgb(1, 2, 3) });
+            brush.GradientStops.Add(new GradientStop { Color = Rgb(4, 5, 6), Position = 1 });
+            gradient.Background = brush;
+            gradient.ThreeDEffect = ThreeDEffects.Rendering3D;
+            ShapeVisualRenderer.Render(slide, gradient);
+            Assert.Equal(0x030201, slide.Shapes["Gradient3D"].Fill.GradientStops[1].RGB);
         }
 
         [Theory]

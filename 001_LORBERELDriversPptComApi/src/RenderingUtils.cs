@@ -230,8 +230,8 @@ namespace LORBEREL.Drivers.PptComApi
 
             if (shapeVisual.ThreeDEffect == ThreeDEffects.Rendering3D)
             {
-                // The 3D path expects a solid brush; the cast fails on a gradient background.
-                Set3DEffect(shape, shapeVisual, shapeVisual.ShapeType, (Color)(SolidColorBrush)shapeVisual.Background);
+                // The 3D path takes one colour; a gradient background gives the colour of its first stop.
+                Set3DEffect(shape, shapeVisual, shapeVisual.ShapeType, shapeVisual.Background is GradientColorBrush gradientBrush ? gradientBrush.GradientStops[0].Color : (Color)(SolidColorBrush)shapeVisual.Background);
             }
 
             SetShadowSettings(shape, shapeVisual);
