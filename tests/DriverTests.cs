@@ -190,8 +190,8 @@ namespace Tests
             var task = Shape("Task", ShapeTypes.HistoryTask);
             task.Shadow.Visibility = Visibility.Visible;
             task.Shadow.BlurRadius = 3;
-            task.Shadow.OffestX = 2;
-            task.Shadow.OffestY = 4;
+            task.Shadow.OffsetX = 2;
+            task.Shadow.OffsetY = 4;
             var pointer = Shape("Pointer", ShapeTypes.ItemPointer);
             pointer.Shadow.Visibility = Visibility.Visible;
             ShapeVisualRenderer.Render(slide, task);

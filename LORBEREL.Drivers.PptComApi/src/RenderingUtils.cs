@@ -327,7 +327,7 @@ namespace LORBEREL.Drivers.PptComApi
 
             AdjustPptLinePosition(slide, shape, segment);
             SetShapeLineColor(slide, shape, (Color)(SolidColorBrush)connectorVisual.Background);
-            shape.Line.Weight = Utils.TransformPixeslToPoints(connectorVisual.LineWeight);
+            shape.Line.Weight = Utils.TransformPixelsToPoints(connectorVisual.LineWeight);
             shape.Line.DashStyle = connectorVisual.LineType.AsPPTLineType();
 
             // Solid segments are drawn with a system dash, overriding the dash style set just
@@ -648,7 +648,7 @@ namespace LORBEREL.Drivers.PptComApi
             P.LineFormat lineFormat = taskShape.Line;
             lineFormat.Style = MsoLineStyle.msoLineSingle;
             lineFormat.DashStyle = lineStyle.LineType.AsPPTLineType();
-            lineFormat.Weight = Utils.TransformPixeslToPoints(lineStyle.LineWeight);
+            lineFormat.Weight = Utils.TransformPixelsToPoints(lineStyle.LineWeight);
             lineFormat.Visible = MsoTriState.msoTrue;
             SetShapeLineColor(slide, taskShape, (Color)(SolidColorBrush)lineStyle.LineColor);
         }
@@ -689,7 +689,7 @@ namespace LORBEREL.Drivers.PptComApi
                 case ShapeTypes.Decoration1:
                 case ShapeTypes.Decoration2:
                 case ShapeTypes.Decoration3:
-                    Set3DeffectToTask(shape);
+                    Set3DEffectToTask(shape);
                     break;
                 case ShapeTypes.AlarmMilestone:
                 case ShapeTypes.ItemMilestoneXSpan:
@@ -727,7 +727,7 @@ namespace LORBEREL.Drivers.PptComApi
         }
 
         
-        private static void Set3DeffectToTask(P.Shape shape)
+        private static void Set3DEffectToTask(P.Shape shape)
         {
             shape.ThreeD.BevelTopType = O.MsoBevelType.msoBevelCircle;
             shape.ThreeD.PresetLighting = O.MsoLightRigType.msoLightRigBalanced;
@@ -766,7 +766,7 @@ namespace LORBEREL.Drivers.PptComApi
 
         private static void Set3DEffectToElapsedTime(P.Shape shape, ShapeTypes shapeType, Color color)
         {
-            Set3DEffectToEllapsedTimeThick(shape);
+            Set3DEffectToElapsedTimeThick(shape);
         }
 
         private static void Set3DEffectToTimeband(P.Shape shape, ShapeTypes shapeType, Color color)
@@ -830,7 +830,7 @@ namespace LORBEREL.Drivers.PptComApi
             }
         }
 
-        private static void Set3DEffectToEllapsedTimeThick(P.Shape shape)
+        private static void Set3DEffectToElapsedTimeThick(P.Shape shape)
         {
             shape.ThreeD.BevelTopType = O.MsoBevelType.msoBevelCircle;
             shape.ThreeD.PresetLighting = O.MsoLightRigType.msoLightRigThreePoint;
@@ -840,7 +840,7 @@ namespace LORBEREL.Drivers.PptComApi
             shape.ThreeD.LightAngle = 0;
         }
 
-        private static void Set3DEffectToEllapsedTimeThin(P.Shape shape)
+        private static void Set3DEffectToElapsedTimeThin(P.Shape shape)
         {
             shape.ThreeD.BevelTopType = O.MsoBevelType.msoBevelCircle;
             shape.ThreeD.PresetLighting = O.MsoLightRigType.msoLightRigThreePoint;
@@ -917,8 +917,8 @@ namespace LORBEREL.Drivers.PptComApi
             shape.Shadow.Transparency = 0.5f;
             shape.Shadow.Blur = (float)lorberelShadow.BlurRadius;
             shape.Shadow.Size = 100f;
-            shape.Shadow.OffsetX = (float)lorberelShadow.OffestX;
-            shape.Shadow.OffsetY = (float)lorberelShadow.OffestY;
+            shape.Shadow.OffsetX = (float)lorberelShadow.OffsetX;
+            shape.Shadow.OffsetY = (float)lorberelShadow.OffsetY;
             shape.Shadow.Obscured = MsoTriState.msoTrue;
             shape.Shadow.RotateWithShape = MsoTriState.msoTrue;
         }

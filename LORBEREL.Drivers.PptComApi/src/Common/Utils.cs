@@ -8,7 +8,7 @@ namespace LORBEREL.Common
         /// <summary>
         /// Converts screen pixels to points, 72 points to 96 pixels.
         /// </summary>
-        public static float TransformPixeslToPoints(double pixels)
+        public static float TransformPixelsToPoints(double pixels)
         {
             return (float)(pixels * 72 / 96);
         }

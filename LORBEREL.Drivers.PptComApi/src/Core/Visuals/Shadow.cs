@@ -16,8 +16,8 @@ namespace LORBEREL.Core.Visuals
 
         public double BlurRadius { get; set; }
 
-        public double OffestX { get; set; }
+        public double OffsetX { get; set; }
 
-        public double OffestY { get; set; }
+        public double OffsetY { get; set; }
     }
 }
