@@ -193,14 +193,14 @@ namespace LORBEREL.Drivers.PptComApi
             }            
         }
 
-        private static void RenderOrAdjustLineVisual(Microsoft.Office.Interop.PowerPoint.Slide slide, LineVisual shapeVisual)
+        private static void RenderOrAdjustLineVisual(Microsoft.Office.Interop.PowerPoint.Slide slide, LineVisual lineVisual)
         {
-            var shape = PptUtils.GetShapeByNameSafe(slide, shapeVisual.Name);
+            var shape = PptUtils.GetShapeByNameSafe(slide, lineVisual.Name);
             if (shape != null)
-                RenderingUtils.AdjustPptLineProperties(slide, shape, shapeVisual);
+                RenderingUtils.AdjustPptLineProperties(slide, shape, lineVisual);
             else
             {
-                Renderers.ShapeVisualRenderer.Render(slide, shapeVisual);
+                Renderers.ShapeVisualRenderer.Render(slide, lineVisual);
             }
         }
 

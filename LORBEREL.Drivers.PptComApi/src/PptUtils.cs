@@ -59,9 +59,7 @@ namespace LORBEREL.Drivers.PptComApi
             ColorConversion cc = new ColorConversion();
             // Despite the name, the factor is passed to LightenColor, so its sign and size decide
             // whether the colour darkens or lightens.
-            Color c = cc.LightenColor(color.R, color.G, color.B, factor);
-            
-            return c;
+            return cc.LightenColor(color.R, color.G, color.B, factor);
         }
 
         public static  MsoParagraphAlignment ToMsoParagraphAlignment(this HorizontalAlignment value)
@@ -105,7 +103,7 @@ namespace LORBEREL.Drivers.PptComApi
                 case Visibility.Auto:
                     return MsoTriState.msoFalse;
             }
-            throw new ArgumentOutOfRangeException("value"); ;
+            throw new ArgumentOutOfRangeException("value");
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using O = Microsoft.Office.Core;
 using P = Microsoft.Office.Interop.PowerPoint;
-using d = LORBEREL;
 using LORBEREL.Common;
 using LORBEREL.Common.Dom;
 using LORBEREL.Common.Dom.Styles;
@@ -925,8 +924,8 @@ namespace LORBEREL.Drivers.PptComApi
 
         public static System.Drawing.Color TransformLORBERELColorToDrawingColor(Color lorberelColor)
         {
-            return System.Drawing.Color.FromArgb(((int)lorberelColor.A), ((int)lorberelColor.R),
-                ((int)lorberelColor.G), ((int)lorberelColor.B));
+            return System.Drawing.Color.FromArgb(lorberelColor.A, lorberelColor.R,
+                lorberelColor.G, lorberelColor.B);
         }
 
         #region Adjustments

@@ -22,7 +22,7 @@ namespace LORBEREL.Drivers.PptComApi.MelneRia
                 if (slide.ThemeColorScheme.Colors(index).RGB == rgb)
                 {
                     // The scheme and the theme colour index number their colours alike.
-                    return (MsoThemeColorIndex)(int)index;
+                    return (MsoThemeColorIndex)index;
                 }
             }
             return MsoThemeColorIndex.msoNotThemeColor;
